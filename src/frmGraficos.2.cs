@@ -7,7 +7,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using Utilitarios.Util;
+using static Utilitarios.Util;
 
 namespace ExpAgrSus_Amazonia
 {

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using BO;
+using Cursor = System.Windows.Forms.Cursor;
 
 namespace ExpAgrSus_Amazonia
 {

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using BO;
 using Utilitarios;
-using Util;
+using static Utilitarios.Util;
 
 namespace ExpAgrSus_Amazonia
 {
