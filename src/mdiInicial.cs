@@ -40,9 +40,10 @@ namespace ExpAgrSus_Amazonia
 
             Text = "Exploração agropecuária sustentável - Amazônia";
             IsMdiContainer = true;
+            ClientSize = new System.Drawing.Size(1400, 900);
             WindowState = FormWindowState.Maximized;
 
-            flpFiltros = new FlowLayoutPanel { Name = "flpFiltros", Dock = DockStyle.Left, Width = 975, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
+            flpFiltros = new FlowLayoutPanel { Name = "flpFiltros", Dock = DockStyle.Left, Width = 460, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
             Controls.Add(new Splitter { Dock = DockStyle.Left });
             Controls.Add(flpFiltros);
 
@@ -52,10 +53,9 @@ namespace ExpAgrSus_Amazonia
             adicionar("Escala", cbEscala);
             lbLocal = new ListBox { Name = "lbLocal", Width = 400, Height = 150 };
             adicionar("Local", lbLocal);
-
-            flpCulturas = new FlowLayoutPanel { Name = "flpCulturas", AutoSize = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
-            adicionar("Agricultura", flpCulturas);
-            adicionarFiltroCultura(false);
+            clbEstacao = new CheckedListBox { Name = "clbEstacao", Width = 400, Height = 80, CheckOnClick = true };
+            adicionar("Estações meteorológicas (nenhuma marcada: todas)", clbEstacao);
+            adicionar(null, botoes(botao("btnGraficos", "Gráficos", (s, e) => abrir(false)), botao("btnRelatorio", "Relatório", (s, e) => abrir(true))));
 
             ufDesmatamento = new ucFiltroAmostragem { Name = "ufDesmatamento", ExibirAmostragemTotal = true };
             adicionar("Variação anual do desmatamento (hectare)", ufDesmatamento);
@@ -64,10 +64,11 @@ namespace ExpAgrSus_Amazonia
             ufIVS = new ucFiltro { Name = "ufIVS" };
             adicionar("Índice de vulnerabilidade social (IVS)", ufIVS);
             adicionar(null, botoes(botao("btnConsultar", "Consultar", btnConsultar_Click), botao("btnLimpar", "Limpar", btnLimpar_Click)));
+            // The crop panels come last: they are the tallest part of the panel.
+            flpCulturas = new FlowLayoutPanel { Name = "flpCulturas", AutoSize = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
+            adicionar("Agricultura", flpCulturas);
+            adicionarFiltroCultura(false);
 
-            clbEstacao = new CheckedListBox { Name = "clbEstacao", Width = 400, Height = 80, CheckOnClick = true };
-            adicionar("Estações meteorológicas (nenhuma marcada: todas)", clbEstacao);
-            adicionar(null, botoes(botao("btnGraficos", "Gráficos", (s, e) => abrir(false)), botao("btnRelatorio", "Relatório", (s, e) => abrir(true))));
 
             cbEscala.SelectedIndexChanged += (s, e) => listarLocais(new LocalBO.Criterio[0]);
             lbLocal.SelectedIndexChanged += lbLocal_SelectedIndexChanged;

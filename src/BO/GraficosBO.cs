@@ -240,7 +240,7 @@ namespace BO
         public List<IVSTO> selectIVSRelatorio(int? geocodigoLocal, string nomeLocal, Util.EscalaLocal escala)
         {
             return _persistencia.consultar(
-                "select i.ano, avg(i.ivs) as ivs from ivs i join municipio m on m.geocodigo = i.geocodigo " +
+                "select i.ano, round(avg(i.ivs), 3) as ivs from ivs i join municipio m on m.geocodigo = i.geocodigo " +
                 "where " + LocalBO.condicaoLocal + " group by i.ano order by i.ano",
                 LocalBO.parametrosLocal(geocodigoLocal, escala)).Rows.Cast<DataRow>()
                 .Select(linha => new IVSTO { Ano = (int)linha["ano"], IVS = valor(linha, "ivs") }).ToList();
