@@ -127,11 +127,8 @@ namespace BO
                 if (string.IsNullOrEmpty(criterio.Filtro))
                     continue;
 
-                int n = parametros.Count;
-                string tabela = "producao_agricola t join cultura_agricola c on c.id = t.id_cultura", valor;
-                // Crop variables: the crop, or every crop of the type (Todas: every crop).
-                string condicao = string.Format("(t.id_cultura = @cultura{0} or @cultura{0} is null and (@tipo{0} = {1} or c.tipo = @tipo{0}))",
-                    n, (int)Util.TipoCultura.Todas);
+                // The crop variables read producao_agricola (tabela stays null below).
+                string tabela = null, valor, condicao = "true";
                 switch (criterio.Variavel)
                 {
                     case "desmatamento": tabela = "desmatamento t"; valor = soma("t.area_desmatada"); break;
@@ -145,13 +142,16 @@ namespace BO
                     case "area_perdida": valor = soma("t.area_destinada_colheita") + " - " + soma("t.area_colhida"); break;
                     default: throw new ArgumentException("Variável desconhecida: " + criterio.Variavel);
                 }
-                if (tabela.StartsWith("producao_agricola"))
+                if (tabela == null)
                 {
+                    // The crop, or every crop of the type (Todas: every crop).
+                    int n = parametros.Count;
+                    tabela = "producao_agricola t join cultura_agricola c on c.id = t.id_cultura";
+                    condicao = string.Format("(t.id_cultura = @cultura{0} or @cultura{0} is null and (@tipo{0} = {1} or c.tipo = @tipo{0}))",
+                        n, (int)Util.TipoCultura.Todas);
                     parametros.Add(new NpgsqlParameter("cultura" + n, NpgsqlDbType.Uuid) { Value = (object)criterio.IdCultura ?? DBNull.Value });
                     parametros.Add(new NpgsqlParameter("tipo" + n, NpgsqlDbType.Smallint) { Value = (short)criterio.TipoCultura });
                 }
-                else
-                    condicao = "true";
                 string amostra;
                 switch (criterio.Amostragem)
                 {
