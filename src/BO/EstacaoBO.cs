@@ -26,12 +26,20 @@ namespace BO
         /// </summary>
         public DataTable selectEstacao(Guid?[] arrIdEstacaoMeteorologica, int? geocodigoLocal, string nomeLocal, Util.EscalaLocal escala)
         {
-            Guid[] ids = (arrIdEstacaoMeteorologica ?? new Guid?[0]).Where(id => id.HasValue).Select(id => id.Value).ToArray();
             return _persistencia.consultar(
                 "select e.nome, e.altitude, e.id from estacao_meteorologica e join municipio m on m.geocodigo = e.geocodigo " +
                 "where " + LocalBO.condicaoLocal + " and (cardinality(@ids) = 0 or e.id = any(@ids)) order by e.nome",
                 LocalBO.parametrosLocal(geocodigoLocal, escala,
-                    new NpgsqlParameter("ids", NpgsqlDbType.Array | NpgsqlDbType.Uuid) { Value = ids }));
+                    parametroIds(arrIdEstacaoMeteorologica)));
+        }
+
+        /// <summary>
+        /// The given station ids, nulls left out, as the uuid[] parameter @ids.
+        /// </summary>
+        internal static NpgsqlParameter parametroIds(Guid?[] arrIdEstacaoMeteorologica)
+        {
+            Guid[] ids = (arrIdEstacaoMeteorologica ?? new Guid?[0]).Where(id => id.HasValue).Select(id => id.Value).ToArray();
+            return new NpgsqlParameter("ids", NpgsqlDbType.Array | NpgsqlDbType.Uuid) { Value = ids };
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Npgsql;
-using NpgsqlTypes;
 using PERSISTENCIA;
 using TO;
 using Utilitarios;
@@ -29,6 +28,11 @@ namespace BO
         }
 
         #region Consultas
+
+        /// <summary>
+        /// A station (alias e) named as the station combo of frmGraficos shows it.
+        /// </summary>
+        private const string nomeEstacao = "e.nome || ' (' || e.altitude || ' m)'";
 
         /// <summary>
         /// Accumulated deforested area per year (ano, area_desmatada, variacao_anual).
@@ -67,7 +71,7 @@ namespace BO
         private DataTable selectClima(string condicao, params NpgsqlParameter[] parametros)
         {
             return _persistencia.consultar(
-                "select e.nome || ' (' || e.altitude || ' m)' as estacao, b.mes, b.temp, b.prec, b.etp, b.etr, b.arm, " +
+                "select " + nomeEstacao + " as estacao, b.mes, b.temp, b.prec, b.etp, b.etr, b.arm, " +
                 "b.def, b.exc, least(b.alt, 0) as ret, greatest(b.alt, 0) as rep, e.cad " +
                 "from balanco_hidrico b join estacao_meteorologica e on e.id = b.id_estacao " +
                 "join municipio m on m.geocodigo = e.geocodigo where " + condicao + " order by e.nome, b.mes", parametros);
@@ -78,7 +82,7 @@ namespace BO
         /// </summary>
         private DataTable selectClima(int? geocodigoLocal, Util.EscalaLocal escala, string estacao)
         {
-            return selectClima(LocalBO.condicaoLocal + " and e.nome || ' (' || e.altitude || ' m)' = @estacao",
+            return selectClima(LocalBO.condicaoLocal + " and " + nomeEstacao + " = @estacao",
                 LocalBO.parametrosLocal(geocodigoLocal, escala, new NpgsqlParameter("estacao", estacao)));
         }
 
@@ -191,7 +195,7 @@ namespace BO
         {
             DataTable tabela = _persistencia.consultar(
                 "select e.tipo_solo from estacao_meteorologica e join municipio m on m.geocodigo = e.geocodigo " +
-                "where " + LocalBO.condicaoLocal + " and e.nome || ' (' || e.altitude || ' m)' = @estacao",
+                "where " + LocalBO.condicaoLocal + " and " + nomeEstacao + " = @estacao",
                 LocalBO.parametrosLocal(geocodigoLocal, escala, new NpgsqlParameter("estacao", estacao)));
             return tabela.Rows.Count == 0 ? string.Empty : tabela.Rows[0][0].ToString();
         }
@@ -299,8 +303,7 @@ namespace BO
         /// </summary>
         public List<ClimaTO> selectClimaRelatorio(Guid?[] arrIdEstacaoMeteorologica)
         {
-            Guid[] ids = (arrIdEstacaoMeteorologica ?? new Guid?[0]).Where(id => id.HasValue).Select(id => id.Value).ToArray();
-            return selectClima("e.id = any(@ids)", new NpgsqlParameter("ids", NpgsqlDbType.Array | NpgsqlDbType.Uuid) { Value = ids }).Rows.Cast<DataRow>()
+            return selectClima("e.id = any(@ids)", EstacaoBO.parametroIds(arrIdEstacaoMeteorologica)).Rows.Cast<DataRow>()
                 .Select(linha => new ClimaTO
                 {
                     Estacao = linha["estacao"].ToString(),
