@@ -190,6 +190,9 @@ namespace ExpAgrSus_Amazonia
                 filtro.Dispose();
             }
             filtrosCultura.First().limpar();
+            // On Mono the bound crop combo cannot stay at index -1 after limpar(); a fresh list
+            // leaves no crop chosen.
+            filtrosCultura.First().BindCulturaAgricola();
             ufDesmatamento.limpar();
             ufRebanho.limpar();
             ufIVS.limpar();

@@ -77,6 +77,19 @@ namespace ExpAgrSus_Amazonia.Tests
         }
 
         [Fact]
+        public void EscFechaAJanelaDeGraficos()
+        {
+            using (frmGraficos janela = graficos(BOTests.Altamira, "Altamira", Util.EscalaLocal.Municipio))
+            {
+                // Esc pressed on the tabs: the key goes up to the form, whose CancelButton closes it.
+                Message tecla = Message.Create(janela.Handle, 0x0100 /* WM_KEYDOWN */, (IntPtr)Keys.Escape, IntPtr.Zero);
+                Assert.True(campo<TabControl>(janela, "tcGraficos").PreProcessMessage(ref tecla));
+                Application.DoEvents();
+                Assert.True(janela.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void LocalSemDadosPerdeAsAbas()
         {
             using (frmGraficos janela = graficos(BOTests.SenadorJosePorfirio, "Senador José Porfírio", Util.EscalaLocal.Municipio))

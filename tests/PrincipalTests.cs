@@ -136,7 +136,8 @@ namespace ExpAgrSus_Amazonia.Tests
         [Fact]
         public void DoisPaineisDeCulturaPrecisamPassarAmbos()
         {
-            cultura(paineis[0], BOTests.Milho, 0);
+            // Maize (not the first crop) among every crop ("Todas"), as Limpar leaves the type.
+            cultura(paineis[0], BOTests.Milho, 2);
             filtrar(paineis[0], "cbProducao", 1, "txtProducaoV1", "1000");
             paineis[0].btnNovoFiltroProducao.PerformClick();
             // Every permanent crop (cacao): Altamira and Vitória do Xingu.
@@ -147,6 +148,7 @@ namespace ExpAgrSus_Amazonia.Tests
             controle<Button>("btnLimpar").PerformClick();
             Assert.Equal(5, locais.Length);
             Assert.Equal(string.Empty, paineis[0].FiltroProducao);
+            Assert.Null(paineis[0].CulturaAgricola);
         }
 
         [Fact]
