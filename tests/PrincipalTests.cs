@@ -161,6 +161,16 @@ namespace ExpAgrSus_Amazonia.Tests
             Assert.Equal(new[] { "Paragominas" }, consultar());
             filtrar(controle<ucFiltroAmostragem>("ufRebanho"), "cbTipoFiltro", 1, "txtV1", "200000");
             Assert.Equal(new[] { "Paragominas" }, consultar());
+
+            // Hidden twice and shown again, "Total no período" sums the herd over the years:
+            // Ulianópolis (930000 head in all) passes, though no year of it does.
+            ucFiltroAmostragem rebanho = controle<ucFiltroAmostragem>("ufRebanho");
+            rebanho.ExibirAmostragemTotal = false;
+            rebanho.ExibirAmostragemTotal = true;
+            filtrar(controle<ucFiltro>("ufIVS"), "cbTipoFiltro", 0, "txtV1", "");
+            filtrar(rebanho, "cbTipoFiltro", 1, "txtV1", "900000");
+            JanelasTests.controle<ComboBox>(rebanho, "cbAmostragem").SelectedIndex = 2;
+            Assert.Equal(new[] { "Altamira", "Paragominas", "Ulianópolis" }, consultar());
         }
     }
 }
