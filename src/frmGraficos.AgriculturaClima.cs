@@ -32,7 +32,7 @@ namespace ExpAgrSus_Amazonia
         // The crop name comes from SelectedItem, so a combo box with nothing selected throws here.
         // The catch then reports the error and the chart is left with no series, since they were
         // cleared above.
-        this.gfcEvolucaoDesmatamentoEvolucaoAgricultura.DataSource = (object)this._graficosBO.selectEvolucaoManejoAgricultura(this._geocodigoLocal, this._nomeLocal, this.tscbCulturaEvolucaoDesmatamentoEvolucaoAgricultura.SelectedItem.ToString(), this._escalaAgrupamento);
+        this.gfcEvolucaoDesmatamentoEvolucaoAgricultura.DataSource = this._graficosBO.selectEvolucaoManejoAgricultura(this._geocodigoLocal, this._nomeLocal, this.tscbCulturaEvolucaoDesmatamentoEvolucaoAgricultura.SelectedItem.ToString(), this._escalaAgrupamento);
 
         // At country scale the subtitle uses the stored name and no geocode is read. At any other
         // scale _geocodigoLocal.Value is read, so a null geocode throws there.
@@ -115,17 +115,17 @@ namespace ExpAgrSus_Amazonia
         this.gfcEvolucaoAgriculturaValorProducao.Series.Clear();
 
         //Seleciona a área
-        this.gfcEvolucaoAgriculturaArea.DataSource = (object)this._graficosBO.selectAgriculturaArea(this._geocodigoLocal, this._nomeLocal, this._escalaAgrupamento, this.tscbCulturaAgricultura.SelectedItem.ToString());
+        this.gfcEvolucaoAgriculturaArea.DataSource = this._graficosBO.selectAgriculturaArea(this._geocodigoLocal, this._nomeLocal, this._escalaAgrupamento, this.tscbCulturaAgricultura.SelectedItem.ToString());
         // The same subtitle rule is applied to all three charts; at a non-country scale each line
         // calls selectNomeLocal separately for the same geocode.
         this.gfcEvolucaoAgriculturaArea.Titles[1].Text = this._escalaAgrupamento == EscalaLocal.Pais ? "Região: " + this._nomeLocal : this._graficosBO.selectNomeLocal(this._geocodigoLocal.Value, this._escalaAgrupamento);
 
         //Seleciona a produção
-        this.gfcEvolucaoAgriculturaProducao.DataSource = (object)this._graficosBO.selectAgriculturaProducao(this._geocodigoLocal, this._nomeLocal, this._escalaAgrupamento, this.tscbCulturaAgricultura.SelectedItem.ToString());
+        this.gfcEvolucaoAgriculturaProducao.DataSource = this._graficosBO.selectAgriculturaProducao(this._geocodigoLocal, this._nomeLocal, this._escalaAgrupamento, this.tscbCulturaAgricultura.SelectedItem.ToString());
         this.gfcEvolucaoAgriculturaProducao.Titles[1].Text = this._escalaAgrupamento == EscalaLocal.Pais ? "Região: " + this._nomeLocal : this._graficosBO.selectNomeLocal(this._geocodigoLocal.Value, this._escalaAgrupamento);
 
         //Seleciona o valor da produção
-        this.gfcEvolucaoAgriculturaValorProducao.DataSource = (object)this._graficosBO.selectAgriculturaValorProducao(this._geocodigoLocal, this._nomeLocal, this._escalaAgrupamento, this.tscbCulturaAgricultura.SelectedItem.ToString());
+        this.gfcEvolucaoAgriculturaValorProducao.DataSource = this._graficosBO.selectAgriculturaValorProducao(this._geocodigoLocal, this._nomeLocal, this._escalaAgrupamento, this.tscbCulturaAgricultura.SelectedItem.ToString());
         this.gfcEvolucaoAgriculturaValorProducao.Titles[1].Text = this._escalaAgrupamento == EscalaLocal.Pais ? "Região: " + this._nomeLocal : this._graficosBO.selectNomeLocal(this._geocodigoLocal.Value, this._escalaAgrupamento);
 
 
@@ -250,7 +250,7 @@ namespace ExpAgrSus_Amazonia
         this.gfcFatoresMeteorologicos.Series.Clear();
 
         //Obtém os dados do relatório da estação meteorológica selecionada
-        this.gfcFatoresMeteorologicos.DataSource = (object)this._graficosBO.selectFatoresMeteorologicos(this._geocodigoLocal, this._nomeLocal, this._escalaAgrupamento, this.tscbEstacaoMeteorologica.SelectedItem.ToString());
+        this.gfcFatoresMeteorologicos.DataSource = this._graficosBO.selectFatoresMeteorologicos(this._geocodigoLocal, this._nomeLocal, this._escalaAgrupamento, this.tscbEstacaoMeteorologica.SelectedItem.ToString());
         this.gfcFatoresMeteorologicos.Titles[1].Text = this._escalaAgrupamento == EscalaLocal.Pais ? "Região: " + this._nomeLocal : this._graficosBO.selectNomeLocal(this._geocodigoLocal.Value, this._escalaAgrupamento);
         // The soil type is queried with the same locality and station as the weather data, so the
         // third subtitle always matches the plotted station.
