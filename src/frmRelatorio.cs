@@ -130,7 +130,7 @@ namespace ExpAgrSus_Amazonia
         /// Loads every section's data, decides which sections to show, and then renders the report
         /// once.
         /// </summary>
-        private void frmGraficos_Load(object sender, EventArgs e)
+        private void frmRelatorio_Load(object sender, EventArgs e)
         {
             // For any scale other than Pontual, _geocodigoLocal is cast to int, so it must hold a
             // value at that scale. Pontual uses the caller's free-text name instead.
@@ -406,7 +406,7 @@ namespace ExpAgrSus_Amazonia
             this.Name = "frmRelatorio";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "[RELATÓRIO] ";
-            this.Load += new System.EventHandler(this.frmGraficos_Load);
+            this.Load += new System.EventHandler(this.frmRelatorio_Load);
             ((System.ComponentModel.ISupportInitialize)(this.IVSTOBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.EvolucaoDesmatamentoTOBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.EvolucaoDesmatamentoPecuariaTOBindingSource)).EndInit();

@@ -172,7 +172,7 @@ namespace ExpAgrSus_Amazonia
             this.cbProducao.Name = "cbProducao";
             this.cbProducao.Size = new System.Drawing.Size(158, 21);
             this.cbProducao.TabIndex = 1;
-            this.cbProducao.SelectedIndexChanged += new System.EventHandler(this.cbTipoFiltro_SelectedIndexChanged);
+            this.cbProducao.SelectedIndexChanged += new System.EventHandler(this.cbProducao_SelectedIndexChanged);
             // 
             // txtProducaoV1
             // 
@@ -1404,7 +1404,7 @@ namespace ExpAgrSus_Amazonia
             this.Controls.Add(this.tlpFiltroAgricultura);
             this.Name = "ucFiltroAgricultura";
             this.Size = new System.Drawing.Size(933, 488);
-            this.Load += new System.EventHandler(this.ucFiltro_Load);
+            this.Load += new System.EventHandler(this.ucFiltroAgricultura_Load);
             this.pProducao.ResumeLayout(false);
             this.pProducao.PerformLayout();
             this.pAreaPlantada.ResumeLayout(false);

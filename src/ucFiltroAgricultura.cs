@@ -531,7 +531,7 @@ namespace ExpAgrSus_Amazonia
         #endregion Construtor
 
         #region Métodos
-        private void ucFiltro_Load(object sender, EventArgs e)
+        private void ucFiltroAgricultura_Load(object sender, EventArgs e)
         { }
 
         #region Eventos
@@ -542,7 +542,7 @@ namespace ExpAgrSus_Amazonia
         /// operator from being read under another. For example, a leftover V2 would otherwise
         /// survive a switch from "Entre" to "Maior que".
         /// </summary>
-        private void cbTipoFiltro_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbProducao_SelectedIndexChanged(object sender, EventArgs e)
         {
             txtProducaoV1.Clear(); txtProducaoV2.Clear();
             switch (cbProducao.SelectedIndex)
@@ -574,7 +574,7 @@ namespace ExpAgrSus_Amazonia
         }
 
         /// <summary>
-        /// Same show, hide and clear logic as cbTipoFiltro_SelectedIndexChanged, for planted area.
+        /// Same show, hide and clear logic as cbProducao_SelectedIndexChanged, for planted area.
         /// </summary>
         private void cbAreaPlantada_SelectedIndexChanged(object sender, EventArgs e)
         {

@@ -139,7 +139,7 @@ namespace ExpAgrSus_Amazonia
             this.Controls.Add(this.lblTipoFiltro);
             this.Name = "ucFiltroAmostragem";
             this.Size = new System.Drawing.Size(221, 106);
-            this.Load += new System.EventHandler(this.ucFiltro_Load);
+            this.Load += new System.EventHandler(this.ucFiltroAmostragem_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -28,7 +28,7 @@ namespace ExpAgrSus_Amazonia
             cbTipoFiltro.SelectedIndex = 0;
         }
 
-        private void ucFiltro_Load(object sender, EventArgs e)
+        private void ucFiltroAmostragem_Load(object sender, EventArgs e)
         {
         }
 
