@@ -468,7 +468,7 @@ namespace ExpAgrSus_Amazonia
             // Setting this index raises cbTipoCultura_SelectedIndexChanged. CulturaAgricolaBO is
             // still null at this point, so the crop list is not loaded here. The owner must set
             // the BO and then call BindCulturaAgricola.
-            cbTipoCultura.SelectedIndex = 2;    //Todas
+            cbTipoCultura.SelectedIndex = (int)Util.TipoCultura.Todas;
 
             // Each assignment raises the matching SelectedIndexChanged handler, which hides and
             // clears the value boxes for "Nenhum".
@@ -502,7 +502,7 @@ namespace ExpAgrSus_Amazonia
         {
             InitializeComponent();
 
-            cbTipoCultura.SelectedIndex = 2;    //Todas
+            cbTipoCultura.SelectedIndex = (int)Util.TipoCultura.Todas;
 
             cbProducao.SelectedIndex = 0;
             cbAreaColhida.SelectedIndex = 0;
@@ -902,12 +902,11 @@ namespace ExpAgrSus_Amazonia
         /// <summary>
         /// Restores the state the constructor sets and also drops the crop selection. The
         /// SelectedIndexChanged handlers fire and clear every value box. The crop type only reloads
-        /// the list if its index actually changes from something other than 2.
+        /// the list if its index actually changes from something other than Todas.
         /// </summary>
         public void limpar()
         {
-            // Index 2 is "Todas" in the designer list.
-            cbTipoCultura.SelectedIndex = 2;
+            cbTipoCultura.SelectedIndex = (int)Util.TipoCultura.Todas;
             // Dropping the crop selection makes CulturaAgricola return null again.
             cbCulturaAgricola.SelectedIndex = -1;
             cbProducao.SelectedIndex = 0;

@@ -122,7 +122,7 @@ namespace ExpAgrSus_Amazonia
                 // Removes or restores the third item, "Total no período"; the remaining indices 0
                 // and 1 still cast to Util.Amostragem by position.
                 if (value == false && cbAmostragem.Items.Count > 2)
-                    cbAmostragem.Items.RemoveAt(2);
+                    cbAmostragem.Items.RemoveAt((int)Util.Amostragem.Total);
                 else if (value && cbAmostragem.Items.Count == 2)
                     cbAmostragem.Items.Add("Total no período");
 
